@@ -5,7 +5,6 @@ using UnityEngine.SceneManagement;
 using UnityStandardAssets.CrossPlatformInput;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using UnityStandardAssets.Cameras;
 
 /// <summary>
 /// Builds the mission buttons from sprites in Resources/Levels and handles the shop and menu
