@@ -67,6 +67,8 @@ namespace UnityEngine
             return null;
         }
 
+        public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
+
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         /// <summary>Honours [RequireComponent]; a live object's new behaviour gets Awake and OnEnable at once.</summary>
@@ -103,6 +105,13 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } }
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
+
+        public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
+
+        public T[] GetComponentsInChildren<T>() where T : class
+        {
+            return transform.Hierarchy().SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+        }
 
         /// <summary>Self first, then the descendants.</summary>
         public T GetComponentInChildren<T>() where T : class
