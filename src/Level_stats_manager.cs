@@ -292,10 +292,9 @@ public class Level_stats_manager : MonoBehaviour {
 				int _current_rupees = _existing_rupees + _money_earn;
 				PlayerPrefs.SetInt ("_rupees", _current_rupees);
 
-				// Stored gems grow by _earned_gems, which is a different value from the _gem_earn
-				// figure displayed above.
+				// Stored gems grow by the _gem_earn figure displayed above.
 				int _existing_gems = PlayerPrefs.GetInt ("_gems");
-				int _current_gems = _existing_gems + _earned_gems;
+				int _current_gems = _existing_gems + (int)_gem_earn;
 				PlayerPrefs.SetInt ("_gems", _current_gems);
 				_is_saved = true;
 			}

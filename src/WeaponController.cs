@@ -128,8 +128,8 @@ public class WeaponController : MonoBehaviour {
 	// instantiates bullet rotation value;
 	Quaternion bulletRotation = new Quaternion(0.7f, 0.0f, 0.0f, 0.7f);
 	/// <summary>
-	/// Only the pause handler changes this. DelayedShots shows the muzzle flashes only while it is
-	/// true; its bullet and sound steps run either way.
+	/// The pause handler clears this and the resume handler sets it again. DelayedShots shows the
+	/// muzzle flashes only while it is true; its bullet and sound steps run either way.
 	/// </summary>
 	bool isRunning = true;
 	/// <summary>
@@ -149,7 +149,7 @@ public class WeaponController : MonoBehaviour {
 			Time.timeScale = 0;
 			_button_touch.Play ();
 			// Nothing in Update reads this flag; its only effect is to stop DelayedShots from
-			// showing flashes.
+			// showing flashes until the resume handler sets it back.
 			isRunning = false;
 			pause_menu.alpha = 1;
 			pause_menu.interactable = true;
@@ -262,6 +262,7 @@ public class WeaponController : MonoBehaviour {
 			// Sets the scale to exactly 1, not to whatever it was before the pause. Volleys held
 			// in WaitForSeconds start counting again from here.
 			Time.timeScale = 1;
+			isRunning = true;
 			_button_touch.Play ();
 		}
 	}
