@@ -182,6 +182,7 @@ public static class Scenes
         ai.moveSpeed = 6;
         ai.rotationSpeed = 5;
         ai.maxdistance = 4;
+        ai._health = 60;
         GameObject head = Part(zombie, "head", "z_head", 2.4f, 0.45f);
         head.AddComponent<Zombie_head>().imgHeadshot = headshot;
         Part(zombie, "body", "zombie", 1.2f, 0.9f).AddComponent<Zombie_collision_manager>();
