@@ -121,10 +121,12 @@ public static class Host
             Animation anim = go.GetComponent<Animation>();
             if (anim != null && anim.current != null) s.Append(" anim=" + anim.current);
             if (s.Length > 0 || go.transform.parent == null)
-                sb.Append(go.name + " @" + go.transform.position + s + "\n");
+                sb.Append(Path(go.transform) + " @" + go.transform.position + s + "\n");
         }
         return sb.ToString();
     }
+
+    static string Path(Transform t) { return t.parent == null ? t.name : Path(t.parent) + "/" + t.name; }
 
     static string F(string format, float v) { return string.Format(CultureInfo.InvariantCulture, format, v); }
 }
