@@ -159,6 +159,7 @@ public class MissionTests : GameTest
     [Fact]
     public void SurvivalSendsGrowingWavesAndCountsKills()
     {
+        Prefs(("_player_health", 1000f));
         Boot();
         Do("load survival");
         Assert.Equal("Kill count - 0", TextOf("_kill_count_label"));
