@@ -135,6 +135,8 @@ public class Enemy_AI : MonoBehaviour
 
 		else if(isDead)
 		{
+			// A dead enemy's pending hit is dropped.
+			CancelInvoke("DoDamage");
 			if( !_dead.isPlaying )
 				_dead.Play();
 			GetComponent<Animation>().CrossFade("death");

@@ -116,9 +116,8 @@ public class Level_stats_manager : MonoBehaviour {
         }
 
         // This block runs on every frame after the target is met, and the flags below keep the
-        // sound, ad and save to one time each. Only an exact match starts it; a count above the
-        // target does not.
-        if (_kill_count_for_win == _kill_count)
+        // sound, ad and save to one time each. A count that jumps past the target starts it too.
+        if (_kill_count_for_win <= _kill_count)
         {
             Debug.Log(_kill_count.ToString());
             if (!isPlayed)

@@ -68,7 +68,7 @@ public class Missile_Controller : MonoBehaviour {
 
 
         //Stop the coroutine
-        StopCoroutine("DelayedShots");
+        yield break;
     }
 
 

@@ -61,8 +61,8 @@ public class PlayerStats : MonoBehaviour {
         Health_Bar.fillAmount = Health / maxHealth;
 
 
-        // Runs on every frame while dead; the flags below keep the ad and the save to one time
-        // each.
+        // Runs on every frame while dead; the flags below keep the ad, the explosion and the save
+        // to one time each.
         if (Health <= 0)
         {
 			
@@ -79,7 +79,10 @@ public class PlayerStats : MonoBehaviour {
             int _gems = 0;
 
             Debug.Log("You're Dead");
-            GameObject _bullet_ex = Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation) as GameObject;
+            // The explosion is made once per death, like the sound and the save below.
+            if (!_is_saved_data) {
+                GameObject _bullet_ex = Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation) as GameObject;
+            }
 			// Both modes need a "Survival_manager" object with an Identifier, because it is looked
 			// up before either branch.
 			if (GameObject.Find ("Survival_manager").GetComponent<Identifier> ()._is_survival_mode_running) {

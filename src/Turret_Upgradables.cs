@@ -203,8 +203,8 @@ public class Turret_Upgradables : MonoBehaviour {
 			_cg_health_gem.blocksRaycasts = false;
 			_touch.Play ();
 		}
-		//Purchase health gem
-		if (CrossPlatformInputManager.GetButtonUp ("Gem_health")) {
+		//Purchase health gem, under the same 500 ceiling as the rupee path
+		if (CrossPlatformInputManager.GetButtonUp ("Gem_health") && PlayerPrefs.GetFloat ("_player_health") < 500f) {
 			if (PlayerPrefs.GetString("_language") == "E") {
 				_gem_health_notice.font = _english_font;
 				_gems.font = _english_font;
@@ -549,8 +549,8 @@ public class Turret_Upgradables : MonoBehaviour {
 
 	if (CrossPlatformInputManager.GetButtonUp ("Gem"))
 		{
-			// Gem purchases set the level for the current page directly, with the same fill and
-			// player stamina values as the rupee path.
+			// Gem purchases set the level for the current page directly, with the same fill,
+			// player stamina and unlock values as the rupee path.
 			if (_stamina_current_page == 1) {
 				if (_gem_available >= 5) {
 					_purchase.Play ();
@@ -562,6 +562,7 @@ public class Turret_Upgradables : MonoBehaviour {
 
 				_stamina_bar.fillAmount = 0.6f;
 				PlayerPrefs.SetFloat("_player_stamina_level",7f);
+				PlayerPrefs.SetInt ("_stamina_unlocks", 2);
 					_cg_popup.alpha = 0f;
 					_cg_popup.interactable = false;
 					_cg_popup.blocksRaycasts = false;
@@ -589,6 +590,7 @@ public class Turret_Upgradables : MonoBehaviour {
 
 				_stamina_bar.fillAmount = 0.7f;
 				PlayerPrefs.SetFloat("_player_stamina_level",9f);
+				PlayerPrefs.SetInt ("_stamina_unlocks", 3);
 					_cg_popup.alpha = 0f;
 					_cg_popup.interactable = false;
 					_cg_popup.blocksRaycasts = false;
@@ -615,6 +617,7 @@ public class Turret_Upgradables : MonoBehaviour {
 
 				_stamina_bar.fillAmount = 0.8f;
 				PlayerPrefs.SetFloat("_player_stamina_level",11f);
+				PlayerPrefs.SetInt ("_stamina_unlocks", 4);
 					_cg_popup.alpha = 0f;
 					_cg_popup.interactable = false;
 					_cg_popup.blocksRaycasts = false;
@@ -640,6 +643,7 @@ public class Turret_Upgradables : MonoBehaviour {
 
 				_stamina_bar.fillAmount = 0.9f;
 				PlayerPrefs.SetFloat("_player_stamina_level",13f);
+				PlayerPrefs.SetInt ("_stamina_unlocks", 5);
 					_cg_popup.alpha = 0f;
 					_cg_popup.interactable = false;
 					_cg_popup.blocksRaycasts = false;

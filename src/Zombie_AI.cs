@@ -173,6 +173,8 @@ public class Zombie_AI : MonoBehaviour
             }
             else if (isDead)
             {                       
+                // A dead zombie's pending hit is dropped.
+                CancelInvoke("DoDamage");
                 GetComponent<Animation>().CrossFade("back_fall");
 
                 

@@ -148,6 +148,11 @@ namespace UnityEngine
             return Engine.invokes.Any(p => p.owner == this && p.name == methodName);
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Engine.invokes.RemoveAll(p => p.owner == this && p.name == methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
 
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

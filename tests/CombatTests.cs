@@ -143,17 +143,18 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void ARocketThatHitsNothingExplodesAfterThreeSeconds()
+    public void RocketsFiredTogetherThatHitNothingExplodeAfterThreeSeconds()
     {
         Prefs(("_rockets_have", 2));
         Start("mission_01");
         Do("tap Rocket");
+        Do("tap Rocket");
         Do("run 3");
-        Assert.Equal(1, Count("Rocket(Clone)"));
+        Assert.Equal(2, Count("Rocket(Clone)"));
         Do("run 0.3");
         Assert.Equal(0, Count("Rocket(Clone)"));
-        Assert.Equal(1, Count("Explosion(Clone)"));
-        Assert.Equal("1/10", TextOf("rocket"));
+        Assert.Equal(2, Count("Explosion(Clone)"));
+        Assert.Equal("0/10", TextOf("rocket"));
     }
 
     [Fact]

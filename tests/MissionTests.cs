@@ -49,14 +49,17 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void OnlyTheExactKillTargetCountsAsSuccess()
+    public void AKillCountThatJumpsPastTheTargetAlsoWins()
     {
         Start("mission_01");
-        Level._kill_count = Level._kill_count_for_win + 1;
-        Do("run 0.5");
+        Level._kill_count = Level._kill_count_for_win - 1;
+        Do("run 0.1");
         Assert.Equal(0, Alpha("_cg_mission_success"));
-        Assert.Equal(500, PlayerPrefs.GetInt("_rupees"));
-        Assert.Equal(1, PlayerPrefs.GetInt("_level_unlocked"));
+        Level._kill_count += 2;
+        Do("run 0.1");
+        Assert.Equal(1, Alpha("_cg_mission_success"));
+        Assert.Equal(1000, PlayerPrefs.GetInt("_rupees"));
+        Assert.Equal(2, PlayerPrefs.GetInt("_level_unlocked"));
     }
 
     [Theory]
@@ -102,7 +105,10 @@ public class MissionTests : GameTest
         Level._earned_cash = 300;
         Spawn(ZombiePrefab, new Vector3(0, 0, 6));
         Spawn(ZombiePrefab, new Vector3(0, 0, 30));
-        Do("run 3.3");
+        while (Turret.Health > 0) Engine.Step();
+        Do("run 0.1");
+        Assert.Single(All<Player_dead_anim_manager>());
+        Do("run 0.5");
         Assert.Equal(0f, Turret.Health);
         Assert.Equal(0, Turret.Health_Bar.fillAmount);
         Assert.Equal(1, Alpha("_cg_mission_failed"));
@@ -110,7 +116,7 @@ public class MissionTests : GameTest
         Assert.Equal("300 lkr", Turret._money.text);
         Assert.Equal(1, UnityEngine.Advertisements.Advertisement.shown);
         Assert.Empty(All<Zombie_AI>());
-        Assert.NotEmpty(All<Player_dead_anim_manager>());
+        Assert.Empty(All<Player_dead_anim_manager>());
         Do("run 1");
         Assert.Equal(800, PlayerPrefs.GetInt("_rupees"));
     }

@@ -151,9 +151,11 @@ public class ShopTests : GameTest
         Assert.Equal(0.7f, PlayerPrefs.GetFloat("_stamina_level"));
         Assert.Equal(9f, PlayerPrefs.GetFloat("_player_stamina_level"));
         Assert.Equal(10, PlayerPrefs.GetInt("_gems"));
+        Assert.Equal(3, PlayerPrefs.GetInt("_stamina_unlocks"));
         Assert.Equal(0, Alpha("_cg_popup"));
         Page("stamina", 3);
         Do("tap Stamina");
+        Assert.Equal("100 Gems", TextOf("_gem_purchase"));
         Do("tap Gem");
         Assert.Equal("Insufficient Gems", TextOf("_gem_warning"));
         Do("tap close");
@@ -164,11 +166,17 @@ public class ShopTests : GameTest
     [Fact]
     public void HealthAndRocketsAreSoldUpToTheirCeilings()
     {
-        Prefs(("_rupees", 5000), ("_player_health", 450f), ("_rockets_have", 9));
+        Prefs(("_rupees", 5000), ("_player_health", 400f), ("_gems", 40), ("_rockets_have", 9));
         Start("shop");
         Do("tap buy_health");
-        Assert.Equal(500f, PlayerPrefs.GetFloat("_player_health"));
+        Assert.Equal(450f, PlayerPrefs.GetFloat("_player_health"));
         Assert.Equal(1000, PlayerPrefs.GetInt("_rupees"));
+        Do("tap buy_health");
+        Do("tap Gem_health");
+        Do("tap Gem_health");
+        Assert.Equal(500f, PlayerPrefs.GetFloat("_player_health"));
+        Assert.Equal(20, PlayerPrefs.GetInt("_gems"));
+        Do("tap close_health");
         Do("tap buy_health");
         Assert.Equal(0, Alpha("_cg_health_gem"));
         Do("tap buy_rocket");
