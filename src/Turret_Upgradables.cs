@@ -172,8 +172,8 @@ public class Turret_Upgradables : MonoBehaviour {
 					_turret_stats.text = "No. Of turrets have - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " + 1";
 				} else if (PlayerPrefs.GetInt ("_turret_upgraded_no") <= _current_turret_page) {
 					// Example: owning 2 and viewing page 4 gives 4 - 2 + 1 = 3, shown as "2 + 3".
-					int temp = (_current_turret_page - PlayerPrefs.GetInt ("_turret_upgraded_no")) + 1;
-					_turret_stats.text = "No. Of turrets have - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " + " + temp;
+					int _added_turrets = (_current_turret_page - PlayerPrefs.GetInt ("_turret_upgraded_no")) + 1;
+					_turret_stats.text = "No. Of turrets have - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " + " + _added_turrets;
 				}
 			}
 		} else {
@@ -189,8 +189,8 @@ public class Turret_Upgradables : MonoBehaviour {
 				} else if (PlayerPrefs.GetInt ("_turret_upgraded_no") == _current_turret_page) {
 					_turret_stats.text = ";=jlal .Kk - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " ¤ 1";
 				} else if (PlayerPrefs.GetInt ("_turret_upgraded_no") <= _current_turret_page) {
-					int temp = (_current_turret_page - PlayerPrefs.GetInt ("_turret_upgraded_no")) + 1;
-					_turret_stats.text = ";=jlal .Kk - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " ¤ " + temp;
+					int _added_turrets = (_current_turret_page - PlayerPrefs.GetInt ("_turret_upgraded_no")) + 1;
+					_turret_stats.text = ";=jlal .Kk - " + PlayerPrefs.GetInt ("_turret_upgraded_no") + " ¤ " + _added_turrets;
 				}
 			}
 		}
@@ -211,13 +211,10 @@ public class Turret_Upgradables : MonoBehaviour {
 				// Costs 20 gems for +50 health.
 				if (_gem_available >= 20) {
 					_purchase.Play ();
-					int temp = _gem_available - 20;
-					_gem_available = temp;
+					_gem_available -= 20;
 					_gems.text = _gem_available + " Gems";
 
-					float tempxxe = PlayerPrefs.GetFloat ("_player_health");
-					float tempxxi = tempxxe + 50f;
-					PlayerPrefs.SetFloat ("_player_health", tempxxi);
+					PlayerPrefs.SetFloat ("_player_health", PlayerPrefs.GetFloat ("_player_health") + 50f);
 
 
 					PlayerPrefs.SetInt ("_gems", _gem_available);
@@ -229,13 +226,10 @@ public class Turret_Upgradables : MonoBehaviour {
 				_gem_health_notice.font = _sinhala_font;
 				if (_gem_available >= 20) {
 					_purchase.Play ();
-					int temp = _gem_available - 20;
-					_gem_available = temp;
+					_gem_available -= 20;
 					_gems.text = _gem_available + " Gems";
 
-					float tempxxe = PlayerPrefs.GetFloat ("_player_health");
-					float tempxxi = tempxxe + 50f;
-					PlayerPrefs.SetFloat ("_player_health", tempxxi);
+					PlayerPrefs.SetFloat ("_player_health", PlayerPrefs.GetFloat ("_player_health") + 50f);
 
 					PlayerPrefs.SetInt ("_gems", _gem_available);
 				} else {
@@ -263,13 +257,10 @@ public class Turret_Upgradables : MonoBehaviour {
 				if (_gem_available >= 5) {
 					_purchase.Play ();
 					if (PlayerPrefs.GetInt ("_rockets_have") < 10) {
-						int temp = _gem_available - 5;
-						_gem_available = temp;
+						_gem_available -= 5;
 						_gems.text = _gem_available + " Gems";
 
-						int temp_xi= PlayerPrefs.GetInt ("_rockets_have");
-						int temp_xxi = temp_xi + 1;
-						PlayerPrefs.SetInt ("_rockets_have", temp_xxi);
+						PlayerPrefs.SetInt ("_rockets_have", PlayerPrefs.GetInt ("_rockets_have") + 1);
 
 
 						PlayerPrefs.SetInt ("_gems", _gem_available);
@@ -285,13 +276,10 @@ public class Turret_Upgradables : MonoBehaviour {
 				if (_gem_available >= 5) {
 					_purchase.Play ();
 					if (PlayerPrefs.GetInt ("_rockets_have") < 10) {
-						int temp = _gem_available - 5;
-						_gem_available = temp;
+						_gem_available -= 5;
 						_gems.text = _gem_available + " Gems";
 
-						int temp_xi= PlayerPrefs.GetInt ("_rockets_have");
-						int temp_xxi = temp_xi + 1;
-						PlayerPrefs.SetInt ("_rockets_have", temp_xxi);
+						PlayerPrefs.SetInt ("_rockets_have", PlayerPrefs.GetInt ("_rockets_have") + 1);
 
 
 						PlayerPrefs.SetInt ("_gems", _gem_available);
@@ -319,13 +307,10 @@ public class Turret_Upgradables : MonoBehaviour {
 					_failed.Play ();
 				} else {
 					_purchase.Play ();
-					int temp = _rupee_available - 1000;
-					_rupee_available = temp;
+					_rupee_available -= 1000;
 					_rupee.text = _rupee_available + " LKR";
 
-					int temp_xi= PlayerPrefs.GetInt ("_rockets_have");
-					int temp_xxi = temp_xi + 1;
-					PlayerPrefs.SetInt ("_rockets_have", temp_xxi);
+					PlayerPrefs.SetInt ("_rockets_have", PlayerPrefs.GetInt ("_rockets_have") + 1);
 
 
 					PlayerPrefs.SetInt ("_rupees", _rupee_available);
@@ -346,17 +331,15 @@ public class Turret_Upgradables : MonoBehaviour {
 		if (CrossPlatformInputManager.GetButtonUp ("buy_health")) {
 			// Costs 4000 LKR for +50 health, up to a ceiling of 500. The ceiling is checked before
 			// adding, so 450 becomes 500 and a stored 460 would become 510.
-			float temp_health = PlayerPrefs.GetFloat ("_player_health");
+			float _player_health = PlayerPrefs.GetFloat ("_player_health");
 
 			if (_rupee_available >= 4000) {
-				if (temp_health < 500f) {
+				if (_player_health < 500f) {
 					_purchase.Play ();
-					int temp = _rupee_available - 4000;
-					_rupee_available = temp;
+					_rupee_available -= 4000;
 					_rupee.text = _rupee_available + " LKR";
 
-					float temp_xxi = temp_health + 50f;
-					PlayerPrefs.SetFloat ("_player_health", temp_xxi);
+					PlayerPrefs.SetFloat ("_player_health", _player_health + 50f);
 
 					PlayerPrefs.SetInt ("_rupees", _rupee_available);
 				} else {
@@ -364,7 +347,7 @@ public class Turret_Upgradables : MonoBehaviour {
 				}
 			} else {
 				// The gem offer only opens while health is still below the ceiling.
-				if (temp_health < 500f) {
+				if (_player_health < 500f) {
 					_failed.Play ();
 					_cg_health_gem.alpha = 1f;
 					_cg_health_gem.interactable = true;
@@ -380,14 +363,14 @@ public class Turret_Upgradables : MonoBehaviour {
 			StartLoading("mission_selector");
 		}
 			
-		int temp_flag = PlayerPrefs.GetInt ("_turret_upgraded_no");
+		int _owned_turrets = PlayerPrefs.GetInt ("_turret_upgraded_no");
 
 		if (_current_turret_page == 0) {
 			_cg_solded_notice.alpha = 0f;
 		} else {
 			// The sold notice shows only for pages below the owned count that also fall within the
 			// unlock limit.
-			if ((temp_flag > _current_turret_page) && (temp_flag <= PlayerPrefs.GetInt("_turret_unlocks"))) {
+			if ((_owned_turrets > _current_turret_page) && (_owned_turrets <= PlayerPrefs.GetInt("_turret_unlocks"))) {
 				_cg_solded_notice.alpha = 1f;
 			} else {
 				_cg_solded_notice.alpha = 0f;
