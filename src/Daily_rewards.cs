@@ -15,8 +15,8 @@ public class Daily_rewards : MonoBehaviour {
 
     DateTime dt_claim;
 
-    long temp;
-    long temp2;
+    long last_played_binary;
+    long claim_time_binary;
 
     public CanvasGroup _cg_daily_reward;
 
@@ -37,15 +37,15 @@ public class Daily_rewards : MonoBehaviour {
 
         if (PlayerPrefs.HasKey("_last_played"))
         {
-            temp = Convert.ToInt64(PlayerPrefs.GetString("_last_played"));
+            last_played_binary = Convert.ToInt64(PlayerPrefs.GetString("_last_played"));
 
             // With no claim saved, 0 decodes to DateTime.MinValue, so the claim gap is far over 48
             // h and day 1 is offered.
-            temp2 = Convert.ToInt64(PlayerPrefs.GetString("_claim_time", "0"));
+            claim_time_binary = Convert.ToInt64(PlayerPrefs.GetString("_claim_time", "0"));
 
-            dt_old = DateTime.FromBinary(temp);
+            dt_old = DateTime.FromBinary(last_played_binary);
 
-            dt_claim = DateTime.FromBinary(temp2);
+            dt_claim = DateTime.FromBinary(claim_time_binary);
 
             Debug.Log(dt_old.ToString());
 
