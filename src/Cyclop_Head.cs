@@ -19,8 +19,7 @@ public class Cyclop_Head : MonoBehaviour
 	    // bullets add no damage or headshot stats. The parent must have an Enemy_AI component.
 	    if (transform.parent.gameObject.GetComponent<Enemy_AI>().isDead)
         {
-            Collider col = GetComponent<CapsuleCollider>();
-            col.enabled = false;
+            GetComponent<CapsuleCollider>().enabled = false;
         }
 	}
 

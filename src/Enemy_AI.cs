@@ -19,7 +19,7 @@ public class Enemy_AI : MonoBehaviour
 
 
 	public  bool isDead;
-	private float Current_Health;
+	private float Turret_Health;
 	public float Health;
 	public UnityEngine.UI.Image Health_Bar;
 	public float maxHealth;
@@ -39,25 +39,23 @@ public class Enemy_AI : MonoBehaviour
 		_is_counted = false;
 		_music_state = PlayerPrefs.GetInt( "_music_state" );
 		_effect_state = PlayerPrefs.GetInt("_effect_state");
-		GameObject tempObject = GameObject.FindGameObjectWithTag( "Turret" );
-
-		target = tempObject.transform;
+		target = GameObject.FindGameObjectWithTag( "Turret" ).transform;
 
 		isFirsttime = true;
 		isDead = false;
-		int wave = GameObject.Find( "Level_statistics_manager" ).GetComponent<Level_stats_manager>()._current_mission;
+		int mission = GameObject.Find( "Level_statistics_manager" ).GetComponent<Level_stats_manager>()._current_mission;
 		// Missions 5, 8 and 10 give 250, 350 and 450 health; any other mission gives 350.
-		if(wave == 5)
+		if(mission == 5)
 		{
 			Health = 250;
 		}
 		else
-		if(wave == 8)
+		if(mission == 8)
 		{
 			Health = 350;
 		}
 		else
-		if(wave == 10)
+		if(mission == 10)
 		{
 			Health = 450;
 		}
@@ -84,7 +82,7 @@ public class Enemy_AI : MonoBehaviour
 
 		check_Health();
 
-		Current_Health = GameObject.Find( "Turret" ).GetComponent<PlayerStats>().Health;
+		Turret_Health = GameObject.Find( "Turret" ).GetComponent<PlayerStats>().Health;
 
 		Debug.DrawLine(target.position, myTransform.position, Color.red);
 		
@@ -151,8 +149,7 @@ public class Enemy_AI : MonoBehaviour
 	void OnEnable()
 	{
 		name = name.Replace("(Clone)", string.Empty);
-		GameObject tempObject = GameObject.FindGameObjectWithTag( "Turret" );
-		target = tempObject.transform;
+		target = GameObject.FindGameObjectWithTag( "Turret" ).transform;
 		isFirsttime = true;
 		isDead = false;
 		
@@ -165,7 +162,7 @@ public class Enemy_AI : MonoBehaviour
 	{
 			// At zero or below, turret health is pinned to 0 instead of going further negative;
 			// otherwise each hit takes 15.
-			if( Current_Health <= 0 )
+			if( Turret_Health <= 0 )
 			{
 				GameObject.Find( "Turret" ).GetComponent<PlayerStats>().Health = 0;
 			}

@@ -20,8 +20,7 @@ public class Enemy_CollisionManager : MonoBehaviour
         // have an Enemy_AI component.
         if (transform.parent.gameObject.GetComponent<Enemy_AI>().isDead)
         {
-            Collider col = GetComponent<CapsuleCollider>();
-            col.enabled = false;
+            GetComponent<CapsuleCollider>().enabled = false;
         }
 
     }

@@ -14,7 +14,7 @@ public class Zombie_AI : MonoBehaviour
     private Transform myTransform; 
     public float _health;
     public float _max_health;
-    private float Current_Health;
+    private float Turret_Health;
     public Image Health_Bar;
     public bool isDead;
     private float Delay;
@@ -28,10 +28,9 @@ public class Zombie_AI : MonoBehaviour
     {
         // Strips the clone suffix so instances keep the prefab's name.
         this.name = this.name.Replace("(Clone)", string.Empty);
-        // Re-resolves the target on every enable. An object tagged "Turret" must exist, or tp is
-        // null.
-        GameObject tp = GameObject.FindGameObjectWithTag("Turret");
-        target = tp.transform;
+        // Re-resolves the target on every enable. An object tagged "Turret" must exist, or this
+        // throws.
+        target = GameObject.FindGameObjectWithTag("Turret").transform;
         this.GetComponent<Animation>().enabled = true;
     }
 
@@ -44,9 +43,9 @@ public class Zombie_AI : MonoBehaviour
 
     void DoDamage()
     {
-        // Current_Health is the turret health cached in Update. When it is already at or below
-        // zero, it is pinned to 0 rather than lowered further.
-        if (Current_Health<=0)
+        // Turret_Health is cached in Update. When it is already at or below zero, the turret's
+        // health is pinned to 0 rather than lowered further.
+        if (Turret_Health<=0)
         {
             GameObject.Find("Turret").GetComponent<PlayerStats>().Health = 0;
         }
@@ -89,8 +88,7 @@ public class Zombie_AI : MonoBehaviour
         // Taken after tiering, so the bar fraction is right. For example, 20 left of 40 fills
         // half.
         _max_health = _health;
-        GameObject tp = GameObject.FindGameObjectWithTag("Turret");
-        target = tp.transform;
+        target = GameObject.FindGameObjectWithTag("Turret").transform;
 	}
 
     void check_Health()
@@ -117,7 +115,7 @@ public class Zombie_AI : MonoBehaviour
 	    check_Health();
         // Read every frame so DoDamage, which runs later through Invoke, sees recent turret
         // health.
-        Current_Health = GameObject.Find("Turret").GetComponent<PlayerStats>().Health;
+        Turret_Health = GameObject.Find("Turret").GetComponent<PlayerStats>().Health;
         Debug.DrawLine(target.position, myTransform.position, Color.red);
         if (!isDead)
         {
