@@ -3,7 +3,6 @@ using UnityEngine;
 public class Bullet_Controller : MonoBehaviour
 {
     public GameObject BloodSplatter;
-    GameObject InstantiatedBullet;
 
     Transform myTransform;
 
@@ -32,7 +31,7 @@ public class Bullet_Controller : MonoBehaviour
         if (collision.gameObject.CompareTag("enemy"))
         {
             myTransform = transform;
-            InstantiatedBullet = (GameObject)Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
+            Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
             Debug.Log("Hit");
 
             Destroy(gameObject);
@@ -47,7 +46,7 @@ public class Bullet_Controller : MonoBehaviour
         if (collision.gameObject.CompareTag("zombie"))
         {
             myTransform = transform;
-            InstantiatedBullet = (GameObject)Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
+            Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
             Debug.Log("Hit");
 
             Destroy(gameObject);
@@ -56,7 +55,7 @@ public class Bullet_Controller : MonoBehaviour
         if (collision.gameObject.CompareTag("z_head"))
         {
             myTransform = transform;
-            InstantiatedBullet = (GameObject)Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
+            Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
             Debug.Log("Hit");
 
             Destroy(gameObject);
@@ -66,7 +65,7 @@ public class Bullet_Controller : MonoBehaviour
         if (collision.gameObject.CompareTag("head"))
         {
             myTransform = transform;
-            InstantiatedBullet = (GameObject)Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
+            Instantiate(BloodSplatter, myTransform.position, myTransform.rotation);
             Debug.Log("Head Shot");
 
             Destroy(gameObject);

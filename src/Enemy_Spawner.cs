@@ -5,8 +5,6 @@ public class Enemy_Spawner : MonoBehaviour
 {
     Transform myTransform;
 
-    GameObject SpawnedEnemy;
-
     public GameObject Enemy;
 
     public int _no_of_enemies;
@@ -55,7 +53,7 @@ public class Enemy_Spawner : MonoBehaviour
             // The notification is posted on every spawn, just before the enemy appears.
             GameObject.Find("notification_manager").GetComponent<Notification_manager>()._special_noti = _notification;
 
-            SpawnedEnemy = (GameObject)Instantiate(Enemy, myTransform.position, myTransform.rotation);
+            Instantiate(Enemy, myTransform.position, myTransform.rotation);
         }  
     }
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 public class Missile_Explosion : MonoBehaviour {
 
     public GameObject explosion_prefab;
-    GameObject InstantiatedBullet;
     Transform myTransform;
 	public AudioSource _trailer_sound;
     
@@ -34,7 +33,7 @@ public class Missile_Explosion : MonoBehaviour {
 		myTransform = this.transform;
 
 		//Instantiate the explosion
-		InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+		Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
 		//Destroy the projectile
 		Destroy(gameObject);
@@ -57,7 +56,7 @@ public class Missile_Explosion : MonoBehaviour {
         if (collision.gameObject.CompareTag("ground"))
         {
             //Instantiate the explosion
-            InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+            Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
             Debug.Log("Hit");
 
@@ -67,7 +66,7 @@ public class Missile_Explosion : MonoBehaviour {
 		else if (collision.gameObject.CompareTag("enemy"))
 		{
 			//Instantiate the explosion
-			InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+			Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
 			Debug.Log("Hit");
 
@@ -77,7 +76,7 @@ public class Missile_Explosion : MonoBehaviour {
 		else if (collision.gameObject.CompareTag("head"))
 		{
 			//Instantiate the explosion
-			InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+			Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
 			Debug.Log("Hit");
 
@@ -87,7 +86,7 @@ public class Missile_Explosion : MonoBehaviour {
 		else if (collision.gameObject.CompareTag("zombie"))
 		{
 			//Instantiate the explosion
-			InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+			Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
 			Debug.Log("Hit");
 
@@ -97,7 +96,7 @@ public class Missile_Explosion : MonoBehaviour {
 		else if (collision.gameObject.CompareTag("z_head"))
 		{
 			//Instantiate the explosion
-			InstantiatedBullet = Instantiate(explosion_prefab, myTransform.position, myTransform.rotation) as GameObject;
+			Instantiate(explosion_prefab, myTransform.position, myTransform.rotation);
 
 			Debug.Log("Hit");
 

@@ -81,7 +81,7 @@ public class PlayerStats : MonoBehaviour {
             Debug.Log("You're Dead");
             // The explosion is made once per death, like the sound and the save below.
             if (!_is_saved_data) {
-                GameObject _bullet_ex = Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation) as GameObject;
+                Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation);
             }
 			// Both modes need a "Survival_manager" object with an Identifier, because it is looked
 			// up before either branch.
@@ -157,9 +157,9 @@ public class PlayerStats : MonoBehaviour {
 			// The sound and the reward save run once per death.
 			if (!_is_saved_data) {
                 _dead_explosion.Play();
-				int _existing_txt = PlayerPrefs.GetInt ("_rupees");
-				int _current_txt = _existing_txt + _money_total;
-				PlayerPrefs.SetInt ("_rupees", _current_txt);
+				int _existing_rupees = PlayerPrefs.GetInt ("_rupees");
+				int _current_rupees = _existing_rupees + _money_total;
+				PlayerPrefs.SetInt ("_rupees", _current_rupees);
 
 				int _existing_gems = PlayerPrefs.GetInt ("_gems");
 				int _current_gems = _existing_gems + _gems;
