@@ -12,18 +12,18 @@ public class Turret_upgrade_loader : MonoBehaviour {
         _no_of_unloked_upgrades = PlayerPrefs.GetInt("_turret_unlocks");
         for (int i = 1; i <= _no_of_upgrades; ++i)
         {
-            GameObject uapgrades = Instantiate(levelButton) as GameObject;
+            GameObject button = Instantiate(levelButton) as GameObject;
 			// The counter starts at 1 and only rises on unlocked buttons, so the first N of 17 are
 			// unlocked for N unlocks; N above 17 unlocks all.
 			if (_no_of_instantiated<=_no_of_unloked_upgrades) {
 				_no_of_instantiated=_no_of_instantiated+1;
-				uapgrades.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t1");
+				button.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t1");
 				// False keeps layout-relative placement so the container's layout arranges the
 				// buttons.
-				uapgrades.transform.SetParent(button_container.transform, false);
+				button.transform.SetParent(button_container.transform, false);
 			} else {
-				uapgrades.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t_lock");
-				uapgrades.transform.SetParent(button_container.transform, false);
+				button.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t_lock");
+				button.transform.SetParent(button_container.transform, false);
 			}
         }
 

@@ -13,18 +13,18 @@ public class stamina_load : MonoBehaviour {
         _no_of_unloked_upgrades = PlayerPrefs.GetInt("_stamina_unlocks");
         for (int i = 1; i <= _no_of_upgrades; ++i)
         {
-            GameObject uapgrades = Instantiate(levelButton) as GameObject;
+            GameObject button = Instantiate(levelButton) as GameObject;
 			// With 2 saved unlocks the first two of five buttons get the stamina icon, the other
 			// three the lock; values above 5 unlock all.
 			if (_no_of_instantiated<=_no_of_unloked_upgrades) {
 				_no_of_instantiated=_no_of_instantiated+1;
-				uapgrades.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t1_stamina");
+				button.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t1_stamina");
 				// False keeps layout-relative placement so the container's layout arranges the
 				// buttons.
-				uapgrades.transform.SetParent(button_container.transform, false);
+				button.transform.SetParent(button_container.transform, false);
 			} else {
-				uapgrades.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t_lock");
-				uapgrades.transform.SetParent(button_container.transform, false);
+				button.GetComponent<UnityEngine.UI.Image>().sprite=Resources.Load<Sprite>("Turret/t_lock");
+				button.transform.SetParent(button_container.transform, false);
 			}
         }
 
