@@ -35,7 +35,7 @@ public class Level_Selector : MonoBehaviour
 
         // Each sprite's name is used as the scene to load, so sprite names must match scene names.
         Sprite[] levelSprite = Resources.LoadAll<Sprite>("Levels");
-        foreach (Sprite btn in levelSprite)
+        foreach (Sprite sprite in levelSprite)
         {
             GameObject button = Instantiate(levelButton) as GameObject;
             
@@ -45,10 +45,10 @@ public class Level_Selector : MonoBehaviour
             // all later ones are locked.
             if (_instantiated_missions <= _no_of_unlocked_missions)
             {
-                button.GetComponent<Image>().sprite = btn;
+                button.GetComponent<Image>().sprite = sprite;
                 button.transform.SetParent(button_container.transform, false);
                 // Copied to a local so each listener keeps its own scene name.
-                string scene_name = btn.name;
+                string scene_name = sprite.name;
                 button.GetComponent<Button>().onClick.AddListener(() =>
                 {
                     StartLoading(scene_name);
