@@ -79,10 +79,6 @@ public class PlayerStats : MonoBehaviour {
             int _gems = 0;
 
             Debug.Log("You're Dead");
-            // The explosion is made once per death, like the sound and the save below.
-            if (!_is_saved_data) {
-                Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation);
-            }
 			// Both modes need a "Survival_manager" object with an Identifier, because it is looked
 			// up before either branch.
 			if (GameObject.Find ("Survival_manager").GetComponent<Identifier> ()._is_survival_mode_running) {
@@ -154,8 +150,9 @@ public class PlayerStats : MonoBehaviour {
 			_cg_mission_failed.alpha = 1;
 			_cg_mission_failed.interactable = true;
 			_cg_mission_failed.blocksRaycasts = true;
-			// The sound and the reward save run once per death.
+			// The explosion, the sound and the reward save run once per death.
 			if (!_is_saved_data) {
+                Instantiate(_explosion, _ex_transform.position, _ex_transform.rotation);
                 _dead_explosion.Play();
 				int _existing_rupees = PlayerPrefs.GetInt ("_rupees");
 				int _current_rupees = _existing_rupees + _money_total;
