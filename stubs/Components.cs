@@ -64,6 +64,7 @@ namespace UnityEngine
         {
             List<Collider> cols = Active();
             var before = cols.ToDictionary(c => c, c => c.transform.position);
+            var body = cols.ToDictionary(c => c, c => c.attachedRigidbody);
             foreach (Rigidbody rb in Engine.SceneObjects.SelectMany(o => o.components).OfType<Rigidbody>())
                 rb.transform.position = rb.transform.position + rb.velocity * dt;
             var now = new HashSet<(Collider, Collider)>();
@@ -73,7 +74,7 @@ namespace UnityEngine
                 {
                     Collider a = cols[i].id < cols[j].id ? cols[i] : cols[j];
                     Collider b = a == cols[i] ? cols[j] : cols[i];
-                    Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+                    Rigidbody ra = body[a], rb = body[b];
                     if ((ra == null && rb == null) || ra == rb) continue;
                     float reach = a.radius + b.radius;
                     Vector3 d0 = before[a] - before[b];
