@@ -236,8 +236,7 @@ public class CombatTests : GameTest
         Start("survival");
         Zombie_AI zombie = Spawn(ZombiePrefab, new Vector3(0, 0, 40)).GetComponent<Zombie_AI>();
         Engine.Step();
-        Shoot(new Vector3(0, 2.4f, 0), zombie.transform.position + new Vector3(0, 2.4f, 0));
-        Do("run 0.3");
+        HeadShot(zombie);
         Survival_manager survival = Find<Survival_manager>("Survival_manager");
         Assert.Equal(1, survival._no_of_headshots);
         Assert.Equal(200, survival._earned_cash);

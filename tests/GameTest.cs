@@ -81,6 +81,14 @@ public abstract class GameTest : IDisposable
         return bullet;
     }
 
+    /// <summary>Fires one bullet at the zombie's head and lets it land.</summary>
+    protected static void HeadShot(Zombie_AI zombie)
+    {
+        Vector3 head = zombie.transform.position + new Vector3(0, 2.4f, 0);
+        Shoot(new Vector3(0, 2.4f, 0), head);
+        Do("run 0.4");
+    }
+
     /// <summary>Drags "Mouse X" for one frame so that the turret turns to face `target`.</summary>
     protected static void AimAt(Vector3 target)
     {

@@ -6,13 +6,6 @@ using Xunit;
 /// <summary>Jobs 17 to 20: mission success, turret death, survival, notifications.</summary>
 public class MissionTests : GameTest
 {
-    static void HeadShot(Zombie_AI zombie)
-    {
-        Vector3 head = zombie.transform.position + new Vector3(0, 2.4f, 0);
-        Shoot(new Vector3(0, 2.4f, 0), head);
-        Do("run 0.4");
-    }
-
     [Fact]
     public void KillingTheTargetShowsTheSuccessPanelAndSavesTheRewardOnce()
     {
